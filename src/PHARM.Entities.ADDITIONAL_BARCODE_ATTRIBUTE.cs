@@ -1,0 +1,167 @@
+using System;
+using System.ComponentModel;
+using PriteTra.Common;
+using PriteTra.Description;
+using PriteTra.Common.Fields;
+using PriteTra.Expression;
+using EHR.Entities;
+using PHARM.Entities;
+
+namespace PHARM.Entities
+{
+    /// <summary>
+    /// Entity holding extra barcode attributes: a name, a stored expression text in Lexem, and a
+    /// link to a barcode template attribute.
+    /// </summary>
+    [Serializable()]
+    public class ADDITIONAL_BARCODE_ATTRIBUTE : PHARMDataObject
+    {
+
+		#region Article
+
+		public const string aAdditionalBarcodeAttributeID = "AdditionalBarcodeAttributeID";
+		public PriteTra.Common.Fields.GuidField AdditionalBarcodeAttributeID
+		{
+			get
+			{
+				return (PriteTra.Common.Fields.GuidField)Fields[aAdditionalBarcodeAttributeID];
+			}
+		}
+
+		public static readonly PriteTra.Expression.StepString siaAdditionalBarcodeAttributeID = new PriteTra.Expression.StepString(aAdditionalBarcodeAttributeID);
+
+		public const string aName = "Name";
+		public PriteTra.Common.Fields.StringField Name
+		{
+			get
+			{
+				return (PriteTra.Common.Fields.StringField)Fields[aName];
+			}
+		}
+
+		public static readonly PriteTra.Expression.StepString siaName = new PriteTra.Expression.StepString(aName);
+
+		public const string aLexem = "Lexem";
+		public PriteTra.Common.Fields.StringField Lexem
+		{
+			get
+			{
+				return (PriteTra.Common.Fields.StringField)Fields[aLexem];
+			}
+		}
+
+		public static readonly PriteTra.Expression.StepString siaLexem = new PriteTra.Expression.StepString(aLexem);
+		#endregion
+
+		#region Pointer
+		public const string pBarcodeTemplateAttribute = "BarcodeTemplateAttribute";
+		public BARCODE_TEMPLATE_ATTRIBUTE BarcodeTemplateAttribute
+		{
+			get { return (BARCODE_TEMPLATE_ATTRIBUTE)Fields[pBarcodeTemplateAttribute].Value; }
+			set { Fields[pBarcodeTemplateAttribute].Value = value; }
+		}
+
+		public static readonly PriteTra.Expression.StepString sipBarcodeTemplateAttribute = new PriteTra.Expression.StepString(pBarcodeTemplateAttribute);
+
+		#endregion
+
+		#region Constructors
+		public ADDITIONAL_BARCODE_ATTRIBUTE() : base(_Entity)
+		{
+		}
+
+		protected ADDITIONAL_BARCODE_ATTRIBUTE(string DataName) : base(DataName)
+		{
+		}
+
+		protected ADDITIONAL_BARCODE_ATTRIBUTE(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue)
+			: base(od, apartment, pkValue)
+		{
+		}
+
+		/// <summary>
+		/// Needed so deserialization of this [Serializable] type can restore its fields through the
+		/// base class.
+		/// </summary>
+		protected ADDITIONAL_BARCODE_ATTRIBUTE(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info,context)
+		{
+		}
+
+		#endregion
+
+		#region Factory methods
+
+		/// <summary>
+		/// Lets the base class create objects of this class, not of its own type, when it builds
+		/// instances by description or by data name.
+		/// </summary>
+		protected override PriteTra.Common.BaseObject KernelGetObject(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue)
+		{
+			return new ADDITIONAL_BARCODE_ATTRIBUTE(od, apartment, pkValue);
+		}
+
+		protected override PriteTra.Common.BaseObject KernelGetObject()
+		{
+			return new ADDITIONAL_BARCODE_ATTRIBUTE(DataName);
+		}
+
+		/// <summary>
+		/// A null apartment uses the shared BaseObject factory; otherwise the instance is obtained
+		/// from the given apartment.
+		/// </summary>
+		public static ADDITIONAL_BARCODE_ATTRIBUTE GetInstance(bool isNew = true, PriteTra.Common.Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (ADDITIONAL_BARCODE_ATTRIBUTE)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);
+			else
+				return (ADDITIONAL_BARCODE_ATTRIBUTE)apartment.GetInstance(_Entity, isNew);
+		}
+
+		public static ADDITIONAL_BARCODE_ATTRIBUTE GetInstance(object primaryKey, PriteTra.Common.Apartment apartment = null)
+		{
+			if (apartment == null)
+				return (ADDITIONAL_BARCODE_ATTRIBUTE)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);
+			else
+				return (ADDITIONAL_BARCODE_ATTRIBUTE)apartment.GetInstance(_Entity, primaryKey);
+		}
+		#endregion
+		
+		public const string ObjectDescription = "Доп атрибуты";
+		/// <summary>
+		/// Key passed to the base constructor and to every GetInstance call; all objects of this
+		/// class are created and fetched under it.
+		/// </summary>
+		public const string _Entity = "PHARM.ADDITIONAL_BARCODE_ATTRIBUTE";
+
+	
+
+		#region Lexem
+
+		private PriteTra.Expression.ILexem lexem;
+		/// <summary>
+		/// Parsed form of Lexem. Returns null while the text is empty; otherwise the text is read
+		/// once and the cached result is returned on later calls, even if Lexem changes afterwards.
+		/// </summary>
+		public PriteTra.Expression.ILexem LexemValue
+		{
+			get
+			{
+				// Проверка наличия лексемы
+				if (Lexem.IsEmpty)
+					return null;
+
+				// Инициализируем лексему при необходимости
+				if (lexem == null)
+				{
+					// Parsing happens on first access, so a row whose expression is never read is
+					// never parsed.
+					lexem = PriteTra.Expression.XmlHRSerializer.ReadString(Lexem.Value);
+				}
+
+				return lexem;
+			}
+		}
+
+		#endregion
+	}
+}
