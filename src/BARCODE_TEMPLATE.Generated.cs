@@ -2,11 +2,9 @@ using System;
 using GEst;
 using GEst.Common;
 using GEst.Common.Collections;
-using GEst.Common.Expression;
 using GEst.Expression;
 using GEst.Description;
 using GEst.Common.Fields;
-using GEst.DataSpace;
 using VCLib.Entities;
 using EHR.Entities;
 

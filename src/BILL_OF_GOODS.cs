@@ -7,12 +7,7 @@ using GEst.Common;
 using GEst.Common.Fields;
 using GEst.Common.Collections;
 using GEst.Expression;
-using GEst.DataAccess;
-using GEst.DataAccess.Query;
-using GEst.Metadata;
-using GEst.Data;
 using GEst.Description;
-using GEst.Common.Permissions;
 using VCLib.Entities;
 using EHR.Entities;
 

@@ -5,12 +5,7 @@ using GEst.Common;
 using GEst.Common.Fields;
 using GEst.Common.Collections;
 using GEst.Expression;
-using GEst.DataAccess;
-using GEst.DataAccess.Query;
-using GEst.Metadata;
-using GEst.Data;
 using GEst.Description;
-using GEst.Common.Permissions;
 
 namespace PHARM.Entities
 {

@@ -7,7 +7,6 @@ using GEst.Common.Fields;
 using GEst.Common.Collections;
 using GEst.Expression;
 
-using VCLib.Expressions;
 
 using EHR.Entities;
 

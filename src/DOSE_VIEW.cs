@@ -1,13 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using GEst.Config;
 using GEst.Common;
 using GEst.Common.Fields;
 using GEst.Description;
 using GEst.Common.Collections;
-using GEst.Common.DataBase;
 using GEst.Expression;
-using GEst.Exceptions;
 using EHR.Entities;
 
 namespace PHARM.Entities

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using GEst.Common;
 using GEst.Common.Fields;
-using GEst.Common.Resources;
 using GEst.Description;
 using VCLib.Entities;
 using VCLib.Processes;

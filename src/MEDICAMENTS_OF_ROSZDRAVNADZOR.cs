@@ -1,7 +1,6 @@
 using System;
 using GEst.Common;
 using GEst.Common.Fields;
-using GEst.Common.Resources;
 using GEst.Description;
 using VCLib.Entities;
 using VCLib.Processes;

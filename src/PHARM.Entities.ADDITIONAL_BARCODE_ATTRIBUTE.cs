@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
-using PriteTra.Common;
-using PriteTra.Description;
-using PriteTra.Common.Fields;
-using PriteTra.Expression;
+using GEst.Common;
+using GEst.Description;
+using GEst.Common.Fields;
+using GEst.Expression;
 using EHR.Entities;
 using PHARM.Entities;
 
@@ -20,37 +20,37 @@ namespace PHARM.Entities
 		#region Article
 
 		public const string aAdditionalBarcodeAttributeID = "AdditionalBarcodeAttributeID";
-		public PriteTra.Common.Fields.GuidField AdditionalBarcodeAttributeID
+		public GEst.Common.Fields.GuidField AdditionalBarcodeAttributeID
 		{
 			get
 			{
-				return (PriteTra.Common.Fields.GuidField)Fields[aAdditionalBarcodeAttributeID];
+				return (GEst.Common.Fields.GuidField)Fields[aAdditionalBarcodeAttributeID];
 			}
 		}
 
-		public static readonly PriteTra.Expression.StepString siaAdditionalBarcodeAttributeID = new PriteTra.Expression.StepString(aAdditionalBarcodeAttributeID);
+		public static readonly GEst.Expression.StepString siaAdditionalBarcodeAttributeID = new GEst.Expression.StepString(aAdditionalBarcodeAttributeID);
 
 		public const string aName = "Name";
-		public PriteTra.Common.Fields.StringField Name
+		public GEst.Common.Fields.StringField Name
 		{
 			get
 			{
-				return (PriteTra.Common.Fields.StringField)Fields[aName];
+				return (GEst.Common.Fields.StringField)Fields[aName];
 			}
 		}
 
-		public static readonly PriteTra.Expression.StepString siaName = new PriteTra.Expression.StepString(aName);
+		public static readonly GEst.Expression.StepString siaName = new GEst.Expression.StepString(aName);
 
 		public const string aLexem = "Lexem";
-		public PriteTra.Common.Fields.StringField Lexem
+		public GEst.Common.Fields.StringField Lexem
 		{
 			get
 			{
-				return (PriteTra.Common.Fields.StringField)Fields[aLexem];
+				return (GEst.Common.Fields.StringField)Fields[aLexem];
 			}
 		}
 
-		public static readonly PriteTra.Expression.StepString siaLexem = new PriteTra.Expression.StepString(aLexem);
+		public static readonly GEst.Expression.StepString siaLexem = new GEst.Expression.StepString(aLexem);
 		#endregion
 
 		#region Pointer
@@ -61,7 +61,7 @@ namespace PHARM.Entities
 			set { Fields[pBarcodeTemplateAttribute].Value = value; }
 		}
 
-		public static readonly PriteTra.Expression.StepString sipBarcodeTemplateAttribute = new PriteTra.Expression.StepString(pBarcodeTemplateAttribute);
+		public static readonly GEst.Expression.StepString sipBarcodeTemplateAttribute = new GEst.Expression.StepString(pBarcodeTemplateAttribute);
 
 		#endregion
 
@@ -74,7 +74,7 @@ namespace PHARM.Entities
 		{
 		}
 
-		protected ADDITIONAL_BARCODE_ATTRIBUTE(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue)
+		protected ADDITIONAL_BARCODE_ATTRIBUTE(GEst.Description.IObjectDescription od, GEst.Common.Apartment apartment, object pkValue)
 			: base(od, apartment, pkValue)
 		{
 		}
@@ -95,12 +95,12 @@ namespace PHARM.Entities
 		/// Lets the base class create objects of this class, not of its own type, when it builds
 		/// instances by description or by data name.
 		/// </summary>
-		protected override PriteTra.Common.BaseObject KernelGetObject(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue)
+		protected override GEst.Common.BaseObject KernelGetObject(GEst.Description.IObjectDescription od, GEst.Common.Apartment apartment, object pkValue)
 		{
 			return new ADDITIONAL_BARCODE_ATTRIBUTE(od, apartment, pkValue);
 		}
 
-		protected override PriteTra.Common.BaseObject KernelGetObject()
+		protected override GEst.Common.BaseObject KernelGetObject()
 		{
 			return new ADDITIONAL_BARCODE_ATTRIBUTE(DataName);
 		}
@@ -109,18 +109,18 @@ namespace PHARM.Entities
 		/// A null apartment uses the shared BaseObject factory; otherwise the instance is obtained
 		/// from the given apartment.
 		/// </summary>
-		public static ADDITIONAL_BARCODE_ATTRIBUTE GetInstance(bool isNew = true, PriteTra.Common.Apartment apartment = null)
+		public static ADDITIONAL_BARCODE_ATTRIBUTE GetInstance(bool isNew = true, GEst.Common.Apartment apartment = null)
 		{
 			if (apartment == null)
-				return (ADDITIONAL_BARCODE_ATTRIBUTE)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);
+				return (ADDITIONAL_BARCODE_ATTRIBUTE)GEst.Common.BaseObject.GetInstance(_Entity, isNew);
 			else
 				return (ADDITIONAL_BARCODE_ATTRIBUTE)apartment.GetInstance(_Entity, isNew);
 		}
 
-		public static ADDITIONAL_BARCODE_ATTRIBUTE GetInstance(object primaryKey, PriteTra.Common.Apartment apartment = null)
+		public static ADDITIONAL_BARCODE_ATTRIBUTE GetInstance(object primaryKey, GEst.Common.Apartment apartment = null)
 		{
 			if (apartment == null)
-				return (ADDITIONAL_BARCODE_ATTRIBUTE)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);
+				return (ADDITIONAL_BARCODE_ATTRIBUTE)GEst.Common.BaseObject.GetInstance(_Entity, primaryKey);
 			else
 				return (ADDITIONAL_BARCODE_ATTRIBUTE)apartment.GetInstance(_Entity, primaryKey);
 		}
@@ -137,12 +137,12 @@ namespace PHARM.Entities
 
 		#region Lexem
 
-		private PriteTra.Expression.ILexem lexem;
+		private GEst.Expression.ILexem lexem;
 		/// <summary>
 		/// Parsed form of Lexem. Returns null while the text is empty; otherwise the text is read
 		/// once and the cached result is returned on later calls, even if Lexem changes afterwards.
 		/// </summary>
-		public PriteTra.Expression.ILexem LexemValue
+		public GEst.Expression.ILexem LexemValue
 		{
 			get
 			{
@@ -155,7 +155,7 @@ namespace PHARM.Entities
 				{
 					// Parsing happens on first access, so a row whose expression is never read is
 					// never parsed.
-					lexem = PriteTra.Expression.XmlHRSerializer.ReadString(Lexem.Value);
+					lexem = GEst.Expression.XmlHRSerializer.ReadString(Lexem.Value);
 				}
 
 				return lexem;

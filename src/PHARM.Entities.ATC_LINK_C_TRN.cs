@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
-using PriteTra.Common;
-using PriteTra.Description;
-using PriteTra.Common.Fields;
-using PriteTra.Expression;
+using GEst.Common;
+using GEst.Description;
+using GEst.Common.Fields;
+using GEst.Expression;
 using EHR.Entities;
 using PHARM.Entities;
 
@@ -19,15 +19,15 @@ namespace PHARM.Entities
 		#region Article
 
 		public const string aAtcLinkTrnID = "AtcLinkTrnID";
-		public PriteTra.Common.Fields.GuidField AtcLinkTrnID
+		public GEst.Common.Fields.GuidField AtcLinkTrnID
 		{
 			get
 			{
-				return (PriteTra.Common.Fields.GuidField)Fields[aAtcLinkTrnID];
+				return (GEst.Common.Fields.GuidField)Fields[aAtcLinkTrnID];
 			}
 		}
 
-		public static readonly PriteTra.Expression.StepString siaAtcLinkTrnID = new PriteTra.Expression.StepString(aAtcLinkTrnID);
+		public static readonly GEst.Expression.StepString siaAtcLinkTrnID = new GEst.Expression.StepString(aAtcLinkTrnID);
 		#endregion
 
 		#region Pointer
@@ -42,7 +42,7 @@ namespace PHARM.Entities
 			set { Fields[pCTrn].Value = value; }
 		}
 
-		public static readonly PriteTra.Expression.StepString sipCTrn = new PriteTra.Expression.StepString(pCTrn);
+		public static readonly GEst.Expression.StepString sipCTrn = new GEst.Expression.StepString(pCTrn);
 		public const string pAtc = "Atc";
 		/// <summary>
 		/// АТХ-код
@@ -53,7 +53,7 @@ namespace PHARM.Entities
 			set { Fields[pAtc].Value = value; }
 		}
 
-		public static readonly PriteTra.Expression.StepString sipAtc = new PriteTra.Expression.StepString(pAtc);
+		public static readonly GEst.Expression.StepString sipAtc = new GEst.Expression.StepString(pAtc);
 
 		#endregion
 
@@ -66,7 +66,7 @@ namespace PHARM.Entities
 		{
 		}
 
-		protected ATC_LINK_C_TRN(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue)
+		protected ATC_LINK_C_TRN(GEst.Description.IObjectDescription od, GEst.Common.Apartment apartment, object pkValue)
 			: base(od, apartment, pkValue)
 		{
 		}
@@ -83,20 +83,20 @@ namespace PHARM.Entities
 
 		#region Factory methods
 
-		protected override PriteTra.Common.BaseObject KernelGetObject(PriteTra.Description.IObjectDescription od, PriteTra.Common.Apartment apartment, object pkValue)
+		protected override GEst.Common.BaseObject KernelGetObject(GEst.Description.IObjectDescription od, GEst.Common.Apartment apartment, object pkValue)
 		{
 			return new ATC_LINK_C_TRN(od, apartment, pkValue);
 		}
 
-		protected override PriteTra.Common.BaseObject KernelGetObject()
+		protected override GEst.Common.BaseObject KernelGetObject()
 		{
 			return new ATC_LINK_C_TRN(DataName);
 		}
 
-		public static ATC_LINK_C_TRN GetInstance(bool isNew = true, PriteTra.Common.Apartment apartment = null)
+		public static ATC_LINK_C_TRN GetInstance(bool isNew = true, GEst.Common.Apartment apartment = null)
 		{
 			if (apartment == null)
-				return (ATC_LINK_C_TRN)PriteTra.Common.BaseObject.GetInstance(_Entity, isNew);
+				return (ATC_LINK_C_TRN)GEst.Common.BaseObject.GetInstance(_Entity, isNew);
 			else
 				return (ATC_LINK_C_TRN)apartment.GetInstance(_Entity, isNew);
 		}
@@ -105,10 +105,10 @@ namespace PHARM.Entities
 		/// Fetches an existing row by primary key; a null apartment uses the shared BaseObject
 		/// factory instead of the given apartment.
 		/// </summary>
-		public static ATC_LINK_C_TRN GetInstance(object primaryKey, PriteTra.Common.Apartment apartment = null)
+		public static ATC_LINK_C_TRN GetInstance(object primaryKey, GEst.Common.Apartment apartment = null)
 		{
 			if (apartment == null)
-				return (ATC_LINK_C_TRN)PriteTra.Common.BaseObject.GetInstance(_Entity, primaryKey);
+				return (ATC_LINK_C_TRN)GEst.Common.BaseObject.GetInstance(_Entity, primaryKey);
 			else
 				return (ATC_LINK_C_TRN)apartment.GetInstance(_Entity, primaryKey);
 		}

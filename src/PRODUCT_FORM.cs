@@ -7,9 +7,7 @@ using GEst.Description;
 using GEst.Expression;
 using GEst.SysSrv;
 using VCLib.Entities;
-using VCLib.Expressions;
 using EHR.Entities;
-using System.IO;
 using System.IO.Compression;
 using VCLib.Common;
 
