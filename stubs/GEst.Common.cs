@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Linq;
@@ -32,13 +33,17 @@ namespace GEst.Common
   {
     private static readonly Dictionary<string, (Type Type, EntityDescription Description)> types = new Dictionary<string, (Type, EntityDescription)>();
 
+    private static readonly Dictionary<Assembly, XElement[]> descriptions = new Dictionary<Assembly, XElement[]>();
+
     internal static void Register(string name, Type type)
     {
       var assembly = type.Assembly;
-      var entity = assembly.GetManifestResourceNames()
-        .Where(resource => resource.EndsWith(".BaseData.xml"))
-        .SelectMany(resource => XDocument.Load(assembly.GetManifestResourceStream(resource)).Root.Elements("Entity"))
-        .FirstOrDefault(e => (string)e.Attribute("Name") == name)
+      if (!descriptions.TryGetValue(assembly, out var entities))
+        descriptions[assembly] = entities = assembly.GetManifestResourceNames()
+          .Where(resource => resource.EndsWith(".BaseData.xml"))
+          .SelectMany(resource => XDocument.Load(assembly.GetManifestResourceStream(resource)).Root.Elements("Entity"))
+          .ToArray();
+      var entity = entities.FirstOrDefault(e => (string)e.Attribute("Name") == name)
         ?? throw new ArgumentException($"{name} has no description in the *.BaseData.xml resources of {assembly.GetName().Name}");
       types[name] = (type, new EntityDescription(entity));
     }
@@ -49,15 +54,14 @@ namespace GEst.Common
       return description != null;
     }
 
-    internal static EntityDescription Describe(string name)
+    internal static (Type Type, EntityDescription Description) Find(string name)
     {
-      return TryDescribe(name, out var description) ? description : throw new ArgumentException($"{name} is not a registered entity");
+      return name != null && types.TryGetValue(name, out var entry) ? entry : throw new ArgumentException($"{name} is not a registered entity");
     }
 
-    internal static Type TypeOf(string name)
+    internal static EntityDescription Describe(string name)
     {
-      Describe(name);
-      return types[name].Type;
+      return Find(name).Description;
     }
   }
 
@@ -71,8 +75,8 @@ namespace GEst.Common
     /// <summary>A new object of the entity; with isNew it gets a new Guid key and its Initialize runs.</summary>
     public BaseObject GetInstance(string name, bool isNew)
     {
-      var description = ObjectTypes.Describe(name);
-      var prototype = (BaseObject)Activator.CreateInstance(ObjectTypes.TypeOf(name));
+      var (type, description) = ObjectTypes.Find(name);
+      var prototype = (BaseObject)Activator.CreateInstance(type);
       object key = isNew && description.GetField(description.Key).Type == "Guid" ? Guid.NewGuid() : null;
       var result = prototype.KernelGetObject(description, this, key);
       if (isNew)
