@@ -293,10 +293,10 @@ namespace PHARM.Entities
 		}
 
 		private ILexem lexem;
+		private string lexemText;
 		/// <summary>
 		/// Deserialises LexemPathLink once and caches the result. An empty link always yields null
-		/// and is not cached. If the link is edited after the first read, the old lexem is still
-		/// returned.
+		/// and is not cached. If the link is edited after the first read, it is parsed again.
 		/// </summary>
 		public GEst.Expression.ILexem LexemValue
 		{
@@ -306,11 +306,12 @@ namespace PHARM.Entities
 		        {
 		            return null;
 		        }
-		        if (lexem == null)
+		        if (lexem == null || lexemText != LexemPathLink.Value)
 		        {
 		            // If the deserialised object is not an ILexem, lexem stays null and the string
 		            // is parsed again on the next access.
 		            lexem = XmlHRSerializer.ReadString(LexemPathLink.Value) as ILexem;
+		            lexemText = LexemPathLink.Value;
 		        }
 		        return lexem;
 		    }

@@ -155,9 +155,13 @@ namespace PHARM.Entities
         /// </summary>
         private ILexem lexem = null;
         /// <summary>
+        /// Lexem text that lexem was parsed from.
+        /// </summary>
+        private string lexemText = null;
+        /// <summary>
         /// Returns null while the Lexem text is empty. Otherwise XmlHRSerializer parses the text
-        /// once and later reads reuse that object. A parsed object that is not an ILexem throws
-        /// InvalidCastException.
+        /// once and later reads reuse that object until the text changes. A parsed object that is
+        /// not an ILexem throws InvalidCastException.
         /// </summary>
         public ILexem LexemValue
         {
@@ -166,8 +170,11 @@ namespace PHARM.Entities
                 if (Lexem.IsEmpty) 
                     return null;
 
-                if (lexem == null)
+                if (lexem == null || lexemText != Lexem.Value)
+                {
                     lexem = (ILexem)GEst.Expression.XmlHRSerializer.ReadString(Lexem.Value);
+                    lexemText = Lexem.Value;
+                }
 
                 return lexem;
             }

@@ -138,9 +138,10 @@ namespace PHARM.Entities
 		#region Lexem
 
 		private GEst.Expression.ILexem lexem;
+		private string lexemText;
 		/// <summary>
 		/// Parsed form of Lexem. Returns null while the text is empty; otherwise the text is read
-		/// once and the cached result is returned on later calls, even if Lexem changes afterwards.
+		/// once and the cached result is returned on later calls until Lexem changes.
 		/// </summary>
 		public GEst.Expression.ILexem LexemValue
 		{
@@ -151,11 +152,12 @@ namespace PHARM.Entities
 					return null;
 
 				// Инициализируем лексему при необходимости
-				if (lexem == null)
+				if (lexem == null || lexemText != Lexem.Value)
 				{
 					// Parsing happens on first access, so a row whose expression is never read is
 					// never parsed.
 					lexem = GEst.Expression.XmlHRSerializer.ReadString(Lexem.Value);
+					lexemText = Lexem.Value;
 				}
 
 				return lexem;

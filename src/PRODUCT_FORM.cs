@@ -315,8 +315,8 @@ namespace PHARM.Entities
       bool _unitPrice = false;
       bool _writeOff = false;
 
-      // Enumerates through BillOfGoods, so a form with no BillOfGoods throws
-      // NullReferenceException here.
+      // A form with no BillOfGoods yet has no siblings to compare with.
+      if (BillOfGoods != null)
       foreach (PRODUCT_FORM item in BillOfGoods.ProductForms)
       {
         // Skips this form so its own flag is not counted as a duplicate of itself.

@@ -103,8 +103,9 @@ namespace PHARM.Tests
         entity.Fields["Name"].Value = "Штрих";
         var parsed = lexem();
         Assert.Equal("Штрих", ((IObjectField)parsed.Evaluate(entity)).Value);
-        text.Value = "<Step Name=\"Name\" />";
         Assert.Same(parsed, lexem());
+        text.Value = "<Step Name=\"Name\" />";
+        Assert.NotSame(parsed, lexem());
         text.Value = "";
         Assert.Null(lexem());
       }
