@@ -187,17 +187,17 @@ namespace PHARM.Entities
 		/// The value -1 means "not read yet". After the first read the Length is kept for the life
 		/// of this object, so later changes to it are not seen here.
 		/// </summary>
-		private int lengthHash = -1;
+		private int cachedLength = -1;
 
 		public int GetLength()
 		{
 		    // A stored Length of -1 cannot be told apart from "not read" and would be read again
 		    // on every call.
-		    if (lengthHash == -1)
+		    if (cachedLength == -1)
 		    {
-		        lengthHash = (int)GetAttribute(siaLength);
+		        cachedLength = (int)GetAttribute(siaLength);
 		    }
-		    return lengthHash;
+		    return cachedLength;
 		}
 		#endregion
     }

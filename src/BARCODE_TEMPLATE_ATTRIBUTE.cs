@@ -151,19 +151,19 @@ namespace PHARM.Entities
 		    
 		    switch (bta.ValueType.Value)
 		    {
-		        case 0:
-		            int pureintvalue;
-		            status = TryReadInt32(ba, start, bta.Size.Value, out pureintvalue);
-		            val = pureintvalue;
+		        case _ValueType._0:
+		            int pureIntValue;
+		            status = TryReadInt32(ba, start, bta.Size.Value, out pureIntValue);
+		            val = pureIntValue;
 		            return status;
 		
-		        case 1:
+		        case _ValueType._1:
 		            long pureLongValue;
 		            status = TryReadInt64(ba, start, bta.Size.Value, out pureLongValue);
 		            val = pureLongValue;
 		            return status;
 		
-		        case 2:
+		        case _ValueType._2:
 		            string pureStringValue;
 		            status = TryReadString(ba, start, bta.Size.Value, out pureStringValue);
 		            val = pureStringValue;
@@ -282,14 +282,14 @@ namespace PHARM.Entities
 		/// The value -1 means "not read yet". After the first read the Position is cached, so later
 		/// changes to Position are not seen through this method.
 		/// </summary>
-		private int positionhHash = -1;
+		private int cachedPosition = -1;
 		public int GetPosition()
 		{
-		    if (positionhHash == -1)
+		    if (cachedPosition == -1)
 		    {
-		        positionhHash = (int)GetAttribute(siaPosition);
+		        cachedPosition = (int)GetAttribute(siaPosition);
 		    }
-		    return positionhHash;
+		    return cachedPosition;
 		}
 
 		private ILexem lexem;

@@ -480,9 +480,7 @@ namespace PHARM.Entities
             
             Active.Value = true;
 			
-			// 0 is _UsedIn._0. The literal is written here instead of the constant, so a change to
-			// one needs the same change to the other.
-			UsedIn.Value = 0;
+			UsedIn.Value = _UsedIn._0;
         }
     #endregion KernelInitialize
 	}
