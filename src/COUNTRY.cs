@@ -229,7 +229,7 @@ namespace PHARM.Entities
       // lookup. The result is cast to COUNTRY, so the key must belong to this entity.
       return apartment == null
         ? (COUNTRY)GetInstance(_Entity, primaryKey)
-        : (COUNTRY)apartment.GetInstance(_Entity, primaryKey); ;
+        : (COUNTRY)apartment.GetInstance(_Entity, primaryKey);
     }
     #endregion .. Методы работы с экземпляром объекта ..
   }

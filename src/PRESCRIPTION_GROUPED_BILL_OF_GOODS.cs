@@ -314,7 +314,7 @@ namespace PHARM.Entities
     {
       return apartment == null
         ? (PRESCRIPTION_GROUPED_BILL_OF_GOODS)GetInstance(_Entity, primaryKey)
-        : (PRESCRIPTION_GROUPED_BILL_OF_GOODS)apartment.GetInstance(_Entity, primaryKey); ;
+        : (PRESCRIPTION_GROUPED_BILL_OF_GOODS)apartment.GetInstance(_Entity, primaryKey);
     }
     #endregion .. Методы работы с экземпляром объекта ..
 
@@ -386,27 +386,25 @@ namespace PHARM.Entities
       }
       if (packString.Length > 0)
       {
-        int i = 0;
         // Records are separated by '¿' and fields within a record by '‽'. An empty record, such as
         // one left by a trailing separator, has no number to parse and throws FormatException.
-        var servicePack = packString.Split('¿');
+        var records = packString.Split('¿');
         Apartment apartment = new Apartment();
         try
         {
-          foreach (var lpu in servicePack)
+          foreach (var record in records)
           {
-            var packModes = lpu.Split('‽');
+            var recordFields = record.Split('‽');
             Medicament itemModel = new Medicament();
             // Each record needs at least three fields in the order Id, Name, MfCode. For example,
             // "7‽Tablets‽3" gives Id 7, Name "Tablets" and MfCode 3. Fewer fields throw
             // IndexOutOfRangeException and extra fields are ignored. A non-numeric Id or MfCode
             // throws FormatException, so one bad record fails the whole call and no partial list
             // is returned.
-            itemModel.Id = int.Parse(packModes[0]);
-            itemModel.Name = packModes[1];
-            itemModel.MfCode = int.Parse(packModes[2]);
+            itemModel.Id = int.Parse(recordFields[0]);
+            itemModel.Name = recordFields[1];
+            itemModel.MfCode = int.Parse(recordFields[2]);
             medicaments.Add(itemModel);
-            i++;
           }
         }
         catch (Exception ex)
@@ -418,9 +416,9 @@ namespace PHARM.Entities
         // AnesthesiaCodes entry is used below.
         Process process = new Process("GetServerHolderInfo");
         process.SetParameterValue("HolderName", new ComponentKey("PHARM", "PharmMedicamentsHolder"));
-        var getParamentsProcessOutput = process.Run();
-        object state = getParamentsProcessOutput["State"];
-        object parameters = getParamentsProcessOutput["Parameters"];
+        var getParametersProcessOutput = process.Run();
+        object state = getParametersProcessOutput["State"];
+        object parameters = getParametersProcessOutput["Parameters"];
         // A missing State or any outcome other than Success leaves anesthesiaCodes empty. The full
         // list is then returned and filteredMedicaments stays null.
         if (state != null && (ExecutionState)state == ExecutionState.Success)

@@ -274,7 +274,7 @@ namespace PHARM.Entities
       // lookup.
       return apartment == null
         ? (PRODUCT_FORM)GetInstance(_Entity, primaryKey)
-        : (PRODUCT_FORM)apartment.GetInstance(_Entity, primaryKey); ;
+        : (PRODUCT_FORM)apartment.GetInstance(_Entity, primaryKey);
     }
     #endregion .. Методы работы с экземпляром объекта ..
 

@@ -265,7 +265,7 @@ namespace PHARM.Entities
       // lookup. The result is cast to SERIES, so the key must belong to this entity.
       return apartment == null
         ? (SERIES)GetInstance(_Entity, primaryKey)
-        : (SERIES)apartment.GetInstance(_Entity, primaryKey); ;
+        : (SERIES)apartment.GetInstance(_Entity, primaryKey);
     }
     #endregion .. Методы работы с экземпляром объекта ..
 

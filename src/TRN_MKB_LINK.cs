@@ -190,7 +190,7 @@ namespace PHARM.Entities
       // lookup. The result is cast to TRN_MKB_LINK.
       return apartment == null
         ? (TRN_MKB_LINK)GetInstance(_Entity, primaryKey)
-        : (TRN_MKB_LINK)apartment.GetInstance(_Entity, primaryKey); ;
+        : (TRN_MKB_LINK)apartment.GetInstance(_Entity, primaryKey);
     }
     #endregion .. Методы работы с экземпляром объекта ..
   }

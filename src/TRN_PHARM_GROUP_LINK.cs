@@ -180,7 +180,7 @@ namespace PHARM.Entities
       // lookup. The result is cast to TRN_PHARM_GROUP_LINK.
       return apartment == null
         ? (TRN_PHARM_GROUP_LINK)GetInstance(_Entity, primaryKey)
-        : (TRN_PHARM_GROUP_LINK)apartment.GetInstance(_Entity, primaryKey); ;
+        : (TRN_PHARM_GROUP_LINK)apartment.GetInstance(_Entity, primaryKey);
     }
     #endregion .. Методы работы с экземпляром объекта ..
   }
