@@ -393,22 +393,22 @@ namespace PHARM.Entities
 					// Коэффициент упаковки
 					{
 						Guid BillOfGoodsPackageTypeIDStart = Guid.Empty;
-						Guid BillOfGoodsPackageTypeIDEND = Guid.Empty;
+						Guid BillOfGoodsPackageTypeIDEnd = Guid.Empty;
 						
 						// Parameter 1 is read whenever any parameter is passed, so callers pass
 						// both.
 						if (step.ParametersCount > 0)
 						{
-							object isStart = step.GetParameter(0).Evaluate(this);
-							if (isStart != null)
+							object startParameter = step.GetParameter(0).Evaluate(this);
+							if (startParameter != null)
 							{
-								if (isStart is IObjectField)
+								if (startParameter is IObjectField)
 								{
-									if (!((IObjectField)isStart).IsNull)
+									if (!((IObjectField)startParameter).IsNull)
 									{
-										if (isStart is GuidField)
+										if (startParameter is GuidField)
 										{
-											BillOfGoodsPackageTypeIDStart = ((GuidField)isStart).Value;
+											BillOfGoodsPackageTypeIDStart = ((GuidField)startParameter).Value;
 										}
 										else
 											throw new ArgumentException("Параметром должен быть Guid");
@@ -418,20 +418,20 @@ namespace PHARM.Entities
 								{
 									// A value that is not a field must be a boxed Guid; anything
 									// else fails the cast with InvalidCastException.
-									BillOfGoodsPackageTypeIDStart = (Guid)isStart;
+									BillOfGoodsPackageTypeIDStart = (Guid)startParameter;
 								}
 							}
 							
-							object isEnd = step.GetParameter(1).Evaluate(this);
-							if (isEnd != null)
+							object endParameter = step.GetParameter(1).Evaluate(this);
+							if (endParameter != null)
 							{
-								if (isEnd is IObjectField)
+								if (endParameter is IObjectField)
 								{
-									if (!((IObjectField)isEnd).IsNull)
+									if (!((IObjectField)endParameter).IsNull)
 									{
-										if (isEnd is GuidField)
+										if (endParameter is GuidField)
 										{
-											BillOfGoodsPackageTypeIDEND = ((GuidField)isEnd).Value;
+											BillOfGoodsPackageTypeIDEnd = ((GuidField)endParameter).Value;
 										}
 										else
 											throw new ArgumentException("Параметром должен быть Guid");
@@ -439,7 +439,7 @@ namespace PHARM.Entities
 								}
 								else
 								{
-									BillOfGoodsPackageTypeIDEND = (Guid)isEnd;
+									BillOfGoodsPackageTypeIDEnd = (Guid)endParameter;
 								}
 							}
 						}
@@ -451,32 +451,32 @@ namespace PHARM.Entities
 						if (BillOfGoodsPackageTypeIDStart != Guid.Empty)
 						{
 							PRODUCT_FORM pfStart = null;
-							PRODUCT_FORM pfEND = null;
+							PRODUCT_FORM pfEnd = null;
 							
-							FillProductForm(BillOfGoodsPackageTypeIDStart, BillOfGoodsPackageTypeIDEND, ref pfStart, ref pfEND);
+							FillProductForm(BillOfGoodsPackageTypeIDStart, BillOfGoodsPackageTypeIDEnd, ref pfStart, ref pfEnd);
 							
-							if (pfStart != null && pfEND != null)
+							if (pfStart != null && pfEnd != null)
 							{
 								// Start sits at a higher ordinal than end. Because of the break on
-								// pfEND, the result depends on the visit order. Going from high to
+								// pfEnd, the result depends on the visit order. Going from high to
 								// low ordinals, it multiplies Amount over forms with end < ordinal
 								// <= start. Example: ordinals 1, 2 (Amount 3) and 3 (Amount 10),
 								// with start 3 and end 1, give 3 * 10 = 30.
-								if (pfStart.OrdinalNumber.Value > pfEND.OrdinalNumber.Value)
+								if (pfStart.OrdinalNumber.Value > pfEnd.OrdinalNumber.Value)
 								{
 									ProductForms.Sort(new PathsList(new Path(PRODUCT_FORM.siaOrdinalNumber)), new bool[] { true });
 									foreach (PRODUCT_FORM item in ProductForms)
 									{
 										if (item.OrdinalNumber.Value <= pfStart.OrdinalNumber.Value)
 										{
-											if (BaseObject.Equals(item, pfEND))
+											if (BaseObject.Equals(item, pfEnd))
 												break;
 											
 											result *= item.Amount.Value;
 										}
 									}
 								}
-								else if (pfStart.OrdinalNumber.Value < pfEND.OrdinalNumber.Value)
+								else if (pfStart.OrdinalNumber.Value < pfEnd.OrdinalNumber.Value)
 								{
 									// Start sits below end. The range test alone selects forms
 									// with start < ordinal <= end, so the sort order does not
@@ -487,12 +487,12 @@ namespace PHARM.Entities
 									decimal result2 = 1;
 									foreach (PRODUCT_FORM item in ProductForms)
 									{
-										if (pfStart.OrdinalNumber.Value < item.OrdinalNumber.Value && item.OrdinalNumber.Value <= pfEND.OrdinalNumber.Value)
+										if (pfStart.OrdinalNumber.Value < item.OrdinalNumber.Value && item.OrdinalNumber.Value <= pfEnd.OrdinalNumber.Value)
 										{
 											result2 = item.Amount.Value * result2;
 										}
 										
-										if (BaseObject.Equals(item, pfEND))
+										if (BaseObject.Equals(item, pfEnd))
 											break;
 									}
 									result = result2;
@@ -514,20 +514,20 @@ namespace PHARM.Entities
 					// Вид коэффициента
 					{
 						Guid BillOfGoodsPackageTypeIDStart = Guid.Empty;
-						Guid BillOfGoodsPackageTypeIDEND = Guid.Empty;
+						Guid BillOfGoodsPackageTypeIDEnd = Guid.Empty;
 						
 						if (step.ParametersCount > 0)
 						{
-							object isStart = step.GetParameter(0).Evaluate(this);
-							if (isStart != null)
+							object startParameter = step.GetParameter(0).Evaluate(this);
+							if (startParameter != null)
 							{
-								if (isStart is IObjectField)
+								if (startParameter is IObjectField)
 								{
-									if (!((IObjectField)isStart).IsNull)
+									if (!((IObjectField)startParameter).IsNull)
 									{
-										if (isStart is GuidField)
+										if (startParameter is GuidField)
 										{
-											BillOfGoodsPackageTypeIDStart = ((GuidField)isStart).Value;
+											BillOfGoodsPackageTypeIDStart = ((GuidField)startParameter).Value;
 										}
 										else
 											throw new ArgumentException("Параметром должен быть Guid");
@@ -535,20 +535,20 @@ namespace PHARM.Entities
 								}
 								else
 								{
-									BillOfGoodsPackageTypeIDStart = (Guid)isStart;
+									BillOfGoodsPackageTypeIDStart = (Guid)startParameter;
 								}
 							}
 							
-							object isEnd = step.GetParameter(1).Evaluate(this);
-							if (isEnd != null)
+							object endParameter = step.GetParameter(1).Evaluate(this);
+							if (endParameter != null)
 							{
-								if (isEnd is IObjectField)
+								if (endParameter is IObjectField)
 								{
-									if (!((IObjectField)isEnd).IsNull)
+									if (!((IObjectField)endParameter).IsNull)
 									{
-										if (isEnd is GuidField)
+										if (endParameter is GuidField)
 										{
-											BillOfGoodsPackageTypeIDEND = ((GuidField)isEnd).Value;
+											BillOfGoodsPackageTypeIDEnd = ((GuidField)endParameter).Value;
 										}
 										else
 											throw new ArgumentException("Параметром должен быть Guid");
@@ -556,7 +556,7 @@ namespace PHARM.Entities
 								}
 								else
 								{
-									BillOfGoodsPackageTypeIDEND = (Guid)isEnd;
+									BillOfGoodsPackageTypeIDEnd = (Guid)endParameter;
 								}
 							}
 						}
@@ -564,20 +564,20 @@ namespace PHARM.Entities
 						bool result = true;
 						
 						PRODUCT_FORM pfStart = null;
-						PRODUCT_FORM pfEND = null;
+						PRODUCT_FORM pfEnd = null;
 						
 						if (BillOfGoodsPackageTypeIDStart != Guid.Empty)
 						{
-							FillProductForm(BillOfGoodsPackageTypeIDStart, BillOfGoodsPackageTypeIDEND, ref pfStart, ref pfEND);
+							FillProductForm(BillOfGoodsPackageTypeIDStart, BillOfGoodsPackageTypeIDEnd, ref pfStart, ref pfEnd);
 						}
 						
-						if (pfStart != null && pfEND != null)
+						if (pfStart != null && pfEnd != null)
 						{
-							if (pfStart.OrdinalNumber.Value > pfEND.OrdinalNumber.Value)
+							if (pfStart.OrdinalNumber.Value > pfEnd.OrdinalNumber.Value)
 							{
 								result = true;
 							}
-							else if (pfStart.OrdinalNumber.Value < pfEND.OrdinalNumber.Value)
+							else if (pfStart.OrdinalNumber.Value < pfEnd.OrdinalNumber.Value)
 							{
 								result = false;
 							}
