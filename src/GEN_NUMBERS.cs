@@ -180,19 +180,19 @@ namespace PHARM.Entities
 		{
 			// Slot 0 is reserved for the generated number, and the caller's args move to slots 1
 			// and up. A null args array fails here on Length.
-			object[] aargs = new object[args.Length+1];
+			object[] formatArgs = new object[args.Length+1];
 
-			args.CopyTo(aargs,1);
+			args.CopyTo(formatArgs,1);
 
 			// The sequence name is formatted while slot 0 is still null, so a {0} in nameFormat
 			// prints as empty text and the name can never depend on the number.
-			int number = GenerateNumber(EntityID, string.Format(nameFormat, aargs));
+			int number = GenerateNumber(EntityID, string.Format(nameFormat, formatArgs));
 
 			// Example: nameFormat "Doc-{1}", displayFormat "{1}/{0:D5}", args {"A"}. The sequence
 			// "Doc-A" yields 42, and the result is "A/00042".
-			aargs[0] = number;
+			formatArgs[0] = number;
 
-			return string.Format(displayFormat, aargs);
+			return string.Format(displayFormat, formatArgs);
 		}
 
 		/// <summary>
